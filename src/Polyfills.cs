@@ -18,6 +18,12 @@ namespace System.Diagnostics.CodeAnalysis
 
         public DynamicallyAccessedMemberTypes MemberTypes { get; }
     }
+
+    [Flags]
+    internal enum DynamicallyAccessedMemberTypes
+    {
+        PublicMethods = 8,
+    }
 #endif
 }
 
@@ -56,6 +62,8 @@ namespace System.Runtime.CompilerServices
         {
             this.Version = a;
         }
+
+        public int Version { get; }
     }
 
     internal sealed class IsReadOnlyAttribute : Attribute
