@@ -58,9 +58,9 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
     internal sealed partial class RefSafetyRulesAttribute : Attribute
     {
-        public RefSafetyRulesAttribute(int a)
+        public RefSafetyRulesAttribute(int version)
         {
-            this.Version = a;
+            this.Version = version;
         }
 
         public int Version { get; }
